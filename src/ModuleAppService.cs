@@ -1,0 +1,15 @@
+using QuaviNia.XTime.Module.Localization;
+using Volo.Abp.Application.Services;
+
+namespace QuaviNia.XTime.Module;
+
+/* Inherit your application services from this class.
+ */
+public abstract class ModuleAppService : ApplicationService
+{
+    protected ModuleAppService()
+    {
+        LocalizationResource = typeof(ModuleResource);
+        ObjectMapperContext = typeof(ModuleApplicationModule);
+    }
+}
