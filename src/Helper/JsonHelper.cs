@@ -1,0 +1,8 @@
+using System.Text.Json;
+
+namespace QuaviNia.XTime.Helper;
+
+public static class JsonHelper
+{
+    public static string SerializeObject(object? value) => JsonSerializer.Serialize(value);
+}

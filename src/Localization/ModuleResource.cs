@@ -1,0 +1,3 @@
+namespace QuaviNia.XTime.Module.Localization;
+
+public class ModuleResource;

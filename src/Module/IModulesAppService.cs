@@ -1,0 +1,3 @@
+namespace QuaviNia.XTime.Module.Module;
+
+public interface IModulesAppService;

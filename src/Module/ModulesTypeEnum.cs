@@ -1,0 +1,7 @@
+namespace QuaviNia.XTime.Module.Module;
+
+public enum ModulesTypeEnum
+{
+    SystemModules,
+    PlatformModules
+}

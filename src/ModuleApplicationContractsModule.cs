@@ -1,0 +1,5 @@
+using Volo.Abp.Modularity;
+
+namespace QuaviNia.XTime.Module;
+
+public class ModuleApplicationContractsModule : AbpModule;
