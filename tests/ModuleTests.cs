@@ -84,11 +84,12 @@ public class ModuleTests : IDisposable
     }
 
     [Fact]
-    public async Task Admin_refuses_unknown_modules_and_works_only_where_platform_modules_exist()
+    public async Task Admin_refuses_unknown_modules_and_modules_not_of_the_platform_type()
     {
+        await InsertAsync("crm");
         var system = await InsertAsync("sys", ModulesTypeEnum.SystemModules);
         var admin = Get<IModulesAdminAppService>();
-        await Assert.ThrowsAsync<DataNotExistsErrorException>(() => admin.GetModulesByCodeAsync("crm"));
+        await Assert.ThrowsAsync<DataNotExistsErrorException>(() => admin.GetModulesByCodeAsync("erp"));
         await Assert.ThrowsAsync<DataNotExistsErrorException>(() => admin.GetAsync(Guid.NewGuid()));
         await Assert.ThrowsAsync<CurrentTenantCantUseThisModuleErrorException>(() => admin.GetModulesByCodeAsync("sys"));
         await Assert.ThrowsAsync<CurrentTenantCantUseThisModuleErrorException>(() => admin.GetAsync(system.Id));

@@ -52,7 +52,7 @@ public class ModulesAdminAppService : ModuleAppService,
         var normalModules = (await _modulesRepository
             .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules)).Cast<Modules>().ToList();
 
-        if (normalModules.Any())
+        if (normalModules.Any(x => x.Id == modules.Id))
         {
             return ObjectMapper.Map<Modules, ModulesCanUseDto>(modules);
         }
@@ -71,7 +71,7 @@ public class ModulesAdminAppService : ModuleAppService,
         var normalModules = (await _modulesRepository
             .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules)).Cast<Modules>().ToList();
 
-        if (normalModules.Any())
+        if (normalModules.Any(x => x.Id == modules.Id))
         {
             return ObjectMapper.Map<Modules, ModulesCanUseDto>(modules);
         }

@@ -27,6 +27,10 @@ public class ModulesHostAppService : ModuleAppService,
     {
         var modules = await  _modulesRepository
             .FirstOrDefaultAsync(x => x.Id == id);
+        if (modules == null)
+        {
+            throw new DataNotExistsErrorException("modules");
+        }
         return  ObjectMapper.Map<Modules, ModulesDto>(modules);
     }
 
