@@ -25,8 +25,8 @@ public class ModulesAdminAppService : ModuleAppService,
     public virtual async Task<List<ModulesCanUseDto>> GetFeatureModulesListAsync()
     {
         List<ModulesCanUseDto> enumList = new List<ModulesCanUseDto>();
-        var normalModules = (await _modulesRepository
-            .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules)).Cast<Modules>().ToList();
+        var normalModules = await _modulesRepository
+            .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules);
 
         if (normalModules.Any())
         {
@@ -49,8 +49,8 @@ public class ModulesAdminAppService : ModuleAppService,
         }
         
         //必须为普通模块,才启用权限配置
-        var normalModules = (await _modulesRepository
-            .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules)).Cast<Modules>().ToList();
+        var normalModules = await _modulesRepository
+            .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules);
 
         if (normalModules.Any(x => x.Id == modules.Id))
         {
@@ -68,8 +68,8 @@ public class ModulesAdminAppService : ModuleAppService,
             throw new DataNotExistsErrorException("modules");
         }
         //必须为普通模块,才启用权限配置
-        var normalModules = (await _modulesRepository
-            .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules)).Cast<Modules>().ToList();
+        var normalModules = await _modulesRepository
+            .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules);
 
         if (normalModules.Any(x => x.Id == modules.Id))
         {
