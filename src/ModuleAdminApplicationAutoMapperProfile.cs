@@ -8,7 +8,7 @@ public class ModuleAdminApplicationAutoMapperProfile : Profile
 {
     public ModuleAdminApplicationAutoMapperProfile()
     {
-        CreateMap<Modules, ModulesPageDto>(MemberList.Source); ;
-        CreateMap<Modules, ModulesCanUseDto>(MemberList.Source); ;
+        CreateMap<Modules, ModulesPageDto>(MemberList.Source);
+        CreateMap<Modules, ModulesCanUseDto>(MemberList.Source);
     }
 } 

@@ -9,7 +9,7 @@ public class ModuleApplicationAutoMapperProfile : Profile
     public ModuleApplicationAutoMapperProfile()
     {
         CreateMap<Modules, ModulesDto>();
-        CreateMap<ModulesCreateDto, Modules>(MemberList.Source); ;
-        CreateMap<ModulesUpdateDto, Modules>(MemberList.Source); ;
+        CreateMap<ModulesCreateDto, Modules>(MemberList.Source);
+        CreateMap<ModulesUpdateDto, Modules>(MemberList.Source);
     }
 } 

@@ -8,9 +8,9 @@ public class ModuleHostApplicationAutoMapperProfile : Profile
 {
     public ModuleHostApplicationAutoMapperProfile()
     {
-        CreateMap<Modules, ModulesDto>(MemberList.Source); ;
-        CreateMap<Modules, ModulesCreateResponseDto>(MemberList.Source); ;
-        CreateMap<Modules, ModulesUpdateResponseDto>(MemberList.Source); ;
-        CreateMap<Modules, ModulesPageDto>(MemberList.Source); ;
+        CreateMap<Modules, ModulesDto>(MemberList.Source);
+        CreateMap<Modules, ModulesCreateResponseDto>(MemberList.Source);
+        CreateMap<Modules, ModulesUpdateResponseDto>(MemberList.Source);
+        CreateMap<Modules, ModulesPageDto>(MemberList.Source);
     }
 } 
