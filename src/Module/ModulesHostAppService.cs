@@ -96,9 +96,9 @@ public class ModulesHostAppService : ModuleAppService,
         requestDto.MaxResultCount = input.PageSize;
         requestDto.SkipCount = input.GetSkipCount();
 
-        var lowCodesQueryable = await _modulesRepository.GetQueryableAsync();
+        var modulesQueryable = await _modulesRepository.GetQueryableAsync();
 
-        var query = lowCodesQueryable.Select((lowCodes) => lowCodes)
+        var query = modulesQueryable
             .WhereIf(!string.IsNullOrEmpty(input.Keyword), x => x.Name.Contains(input.Keyword!))
 
             .OrderByDescending(x => x.Sort);
