@@ -24,7 +24,7 @@ public class ModulesAdminAppService : ModuleAppService,
 
     public virtual async Task<List<ModulesCanUseDto>> GetFeatureModulesListAsync()
     {
-        List<ModulesCanUseDto> enumList = new List<ModulesCanUseDto>();
+        List<ModulesCanUseDto> dtos = new List<ModulesCanUseDto>();
         var normalModules = await _modulesRepository
             .GetListAsync(x => x.Type == ModulesTypeEnum.PlatformModules);
 
@@ -32,11 +32,11 @@ public class ModulesAdminAppService : ModuleAppService,
         {
             foreach (var modules in normalModules)
             {
-                enumList.Add(ObjectMapper.Map<Modules, ModulesCanUseDto>(modules));
+                dtos.Add(ObjectMapper.Map<Modules, ModulesCanUseDto>(modules));
             }
         }
 
-        return enumList;
+        return dtos;
     }
 
     public virtual async Task<ModulesCanUseDto> GetModulesByCodeAsync(string code)
